@@ -71,7 +71,7 @@ public class UIController : MonoBehaviour {
 	public void FirePessed()
 	{
 		if (Constants.isSoundOn ()) {
-						((AudioSource) audio).Play ();
+						audio.Play ();
 				}
 		controller.isFireOn = true;
 
@@ -80,7 +80,7 @@ public class UIController : MonoBehaviour {
 	public void FireReleased()
 	{
 		if (Constants.isSoundOn ()) {
-						((AudioSource) audio).Pause ();
+						audio.Pause ();
 				}
 		controller.isFireOn = false;
 
